@@ -1,0 +1,41 @@
+using System;
+using Microsoft.SharePoint;
+using Microsoft.SharePoint.Administration;
+using Microsoft.SharePoint.Navigation;
+
+namespace Example.ListDefinition
+{
+    public class ExampleDocLibFeatureReceiver : SPFeatureReceiver
+    {
+        public override void FeatureActivated(SPFeatureReceiverProperties properties)
+        {
+            
+        }
+
+        public override void FeatureDeactivating(SPFeatureReceiverProperties properties)
+        {
+            // Any failure, including a missing library, is swallowed so deactivation still
+            // completes.
+            try
+            {
+                SPWeb web = SPContext.Current.Web;
+                // The library is looked up by this title; a renamed library is not found.
+                SPList list = web.Lists["ExampleDocLib"];
+                if (list != null)
+                    list.Delete();
+                web.Update();
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        public override void FeatureInstalled(SPFeatureReceiverProperties properties)
+        {
+        }
+
+        public override void FeatureUninstalling(SPFeatureReceiverProperties properties)
+        {
+        }
+    }
+}
