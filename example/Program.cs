@@ -19,7 +19,7 @@ namespace Example.Start
             {
                 web.Lists.Add(title);
             }
-            SPContext.Current = new SPContext(web);
+            SPFeatureReceiverProperties properties = new SPFeatureReceiverProperties(new SPFeature(web));
 
             SPFeatureReceiver[] receivers = new SPFeatureReceiver[]
             {
@@ -30,14 +30,14 @@ namespace Example.Start
             };
             foreach (SPFeatureReceiver receiver in receivers)
             {
-                receiver.FeatureInstalled(new SPFeatureReceiverProperties());
-                receiver.FeatureActivated(new SPFeatureReceiverProperties());
+                receiver.FeatureInstalled(properties);
+                receiver.FeatureActivated(properties);
                 Print(receiver, "activated", web);
             }
             foreach (SPFeatureReceiver receiver in receivers)
             {
-                receiver.FeatureDeactivating(new SPFeatureReceiverProperties());
-                receiver.FeatureUninstalling(new SPFeatureReceiverProperties());
+                receiver.FeatureDeactivating(properties);
+                receiver.FeatureUninstalling(properties);
                 Print(receiver, "deactivated", web);
             }
 

@@ -16,8 +16,14 @@ namespace Example.Tests
             {
                 web.Lists.Add(title);
             }
-            SPContext.Current = new SPContext(web);
             return web;
+        }
+
+        // The host hands the web in through the feature, as from a command-line tool: there is
+        // no request context.
+        private static SPFeatureReceiverProperties PropertiesFor(SPWeb web)
+        {
+            return new SPFeatureReceiverProperties(new SPFeature(web));
         }
 
         [Theory]
@@ -28,7 +34,7 @@ namespace Example.Tests
             SPWeb web = SetUpWeb(serverRelativeUrl);
             web.Navigation.TopNavigationBar.AddAsLast(new SPNavigationNode("Home", serverRelativeUrl, false));
 
-            new AllListsFeatureReceiver().FeatureActivated(new SPFeatureReceiverProperties());
+            new AllListsFeatureReceiver().FeatureActivated(PropertiesFor(web));
 
             SPNavigationNode last = web.Navigation.TopNavigationBar.Last();
             Assert.Equal("All Lists Deployed", last.Title);
@@ -40,11 +46,11 @@ namespace Example.Tests
         {
             SPWeb web = SetUpWeb("/sites/demo");
             AllListsFeatureReceiver receiver = new AllListsFeatureReceiver();
-            receiver.FeatureActivated(new SPFeatureReceiverProperties());
+            receiver.FeatureActivated(PropertiesFor(web));
             web.Navigation.TopNavigationBar.AddAsLast(new SPNavigationNode("Home", "/sites/demo", false));
-            receiver.FeatureActivated(new SPFeatureReceiverProperties());
+            receiver.FeatureActivated(PropertiesFor(web));
 
-            receiver.FeatureDeactivating(new SPFeatureReceiverProperties());
+            receiver.FeatureDeactivating(PropertiesFor(web));
 
             Assert.Equal(new[] { "Home" }, web.Navigation.TopNavigationBar.Select(node => node.Title));
         }
@@ -62,12 +68,12 @@ namespace Example.Tests
         {
             SPWeb web = SetUpWeb("/sites/demo", "Announcements", listTitle);
 
-            receiver.FeatureDeactivating(new SPFeatureReceiverProperties());
+            receiver.FeatureDeactivating(PropertiesFor(web));
 
             Assert.Equal(new[] { "Announcements" }, web.Lists.Select(list => list.Title));
 
             // Without the list, deactivation passes it over.
-            receiver.FeatureDeactivating(new SPFeatureReceiverProperties());
+            receiver.FeatureDeactivating(PropertiesFor(web));
             Assert.Equal(new[] { "Announcements" }, web.Lists.Select(list => list.Title));
         }
     }

@@ -19,23 +19,29 @@ namespace Microsoft.SharePoint
 
     public class SPFeatureReceiverProperties
     {
+        private readonly SPFeature m_feature;
+
+        public SPFeatureReceiverProperties(SPFeature feature)
+        {
+            m_feature = feature;
+        }
+
+        public SPFeature Feature { get { return m_feature; } }
     }
 
-    public class SPContext
+    public class SPFeature
     {
-        private readonly SPWeb m_web;
+        private readonly object m_parent;
 
-        public SPContext(SPWeb web)
+        public SPFeature(object parent)
         {
-            m_web = web;
+            m_parent = parent;
         }
 
         /// <summary>
-        /// Set by the host to the web that the features run on.
+        /// What the feature is activated on: the web, for the features here.
         /// </summary>
-        public static SPContext Current { get; set; }
-
-        public SPWeb Web { get { return m_web; } }
+        public object Parent { get { return m_parent; } }
     }
 
     public class SPWeb

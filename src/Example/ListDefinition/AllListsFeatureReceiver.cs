@@ -9,7 +9,7 @@ namespace Example.ListDefinition
     {
         public override void FeatureActivated(SPFeatureReceiverProperties properties)
         {
-            SPWeb web = SPContext.Current.Web;
+            SPWeb web = (SPWeb)properties.Feature.Parent;
             SPNavigationNodeCollection collection = web.Navigation.TopNavigationBar;
             SPNavigationNode node = null;
             // The title must match the one searched for on deactivation, or the link stays behind.
@@ -21,7 +21,7 @@ namespace Example.ListDefinition
 
         public override void FeatureDeactivating(SPFeatureReceiverProperties properties)
         {
-            SPWeb web = SPContext.Current.Web;
+            SPWeb web = (SPWeb)properties.Feature.Parent;
             SPNavigationNodeCollection collection = web.Navigation.TopNavigationBar;
             // Nodes are collected first because deleting while enumerating the collection would
             // change it mid-loop.

@@ -18,7 +18,7 @@ namespace Example.ListDefinition
             // completes.
             try
             {
-                SPWeb web = SPContext.Current.Web;
+                SPWeb web = (SPWeb)properties.Feature.Parent;
                 // The library is looked up by this title; a renamed library is not found.
                 SPList list = web.Lists["ExampleDocLib"];
                 if (list != null)

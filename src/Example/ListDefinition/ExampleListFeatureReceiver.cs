@@ -16,7 +16,7 @@ namespace Example.ListDefinition
             // Any failure, including a missing list, is swallowed so deactivation still completes.
             try
             {
-                SPWeb web = SPContext.Current.Web;
+                SPWeb web = (SPWeb)properties.Feature.Parent;
                 // The list is looked up by this title; a renamed list is not found.
                 SPList list = web.Lists["ExampleList"];
                 if (list != null)
