@@ -11,9 +11,8 @@ namespace Example.ListDefinition
         {
             SPWeb web = (SPWeb)properties.Feature.Parent;
             SPNavigationNodeCollection collection = web.Navigation.TopNavigationBar;
-            SPNavigationNode node = null;
             // The title must match the one searched for on deactivation, or the link stays behind.
-            node = new SPNavigationNode("All Lists Deployed", web.ServerRelativeUrl.TrimEnd('/') + "/_layouts/viewlsts.aspx?BaseType=1", true);
+            SPNavigationNode node = new SPNavigationNode("All Lists Deployed", web.ServerRelativeUrl.TrimEnd('/') + "/_layouts/viewlsts.aspx?BaseType=1", true);
             // Each activation appends another link; nothing here checks for an existing one.
             collection.AddAsLast(node);
             web.Update();
